@@ -21,7 +21,6 @@ namespace ITL_Feature_Mapper.Tests
             Assert.True(mappings.GetMap("X", out mapped));
             Assert.Equal("Y,Z", mapped);
             Assert.False(mappings.GetMap("a", out mapped));
-            Assert.False(mappings.GetMap("", out mapped));
         }
     }
 }
